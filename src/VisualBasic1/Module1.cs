@@ -29,8 +29,9 @@ namespace NativeLayout {
                 *(byte**)target = (byte*)Marshal.AllocHGlobal((int)count + 1);
                 *Capacity(target) = (int)count;
             }
-            Buffer.MemoryCopy(Bytes(source) + offset, Bytes(target), count, count);
-            Bytes(target)[count] = 0;
+            byte* copy = Bytes(target);
+            Buffer.MemoryCopy(Bytes(source) + offset, copy, count, count);
+            copy[count] = 0;
             *Size(target) = (int)count;
         }
     }
