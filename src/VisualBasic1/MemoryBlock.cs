@@ -6,12 +6,12 @@ namespace NativeLayout {
         public static void InitFrom(MemoryBlock* target, MemoryBlock* source) {
             *(int*)((byte*)target + 16) = 0;
             *(int*)((byte*)target + 20) = 0;
-            Module1.rd(target, false, 0u);
-            Module1.rc(target, source, 0u, uint.MaxValue);
+            MemoryBlockStorage.Reset(target, false, 0u);
+            MemoryBlockStorage.Assign(target, source, 0u, uint.MaxValue);
         }
 
         public static void Release(MemoryBlock* target) {
-            Module1.rd(target, true, 0u);
+            MemoryBlockStorage.Reset(target, true, 0u);
         }
     }
 }
