@@ -4,8 +4,8 @@ namespace NativeLayout {
     [System.Runtime.CompilerServices.UnsafeValueType]
     internal unsafe struct MemoryBlock {
         public static void InitFrom(MemoryBlock* target, MemoryBlock* source) {
-            *(int*)((byte*)target + 16) = 0;
-            *(int*)((byte*)target + 20) = 0;
+            *MemoryBlockStorage.Size(target) = 0;
+            *MemoryBlockStorage.Capacity(target) = 0;
             MemoryBlockStorage.Reset(target, false, 0u);
             MemoryBlockStorage.Assign(target, source, 0u, uint.MaxValue);
         }
