@@ -10,7 +10,7 @@ namespace BrireLix
         private int unicableSupported;
         private int unicableEnabled;
         private int unicableSatcr;
-        private System.UInt32 unicableFrequency;
+        private uint unicableFrequency;
 
         public string devicename
         {
