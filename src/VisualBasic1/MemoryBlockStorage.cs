@@ -5,8 +5,8 @@ namespace NativeLayout {
     // MemoryBlock's helpers. Bytes 0-15 hold up to 15 bytes inline, else a pointer to heap storage;
     // the int at 16 is the size, the int at 20 the capacity; a 0 byte follows the bytes.
     internal static unsafe class MemoryBlockStorage {
-        internal static int* Size(MemoryBlock* block) => (int*)((byte*)block + 16);
-        internal static int* Capacity(MemoryBlock* block) => (int*)((byte*)block + 20);
+        public static int* Size(MemoryBlock* block) => (int*)((byte*)block + 16);
+        public static int* Capacity(MemoryBlock* block) => (int*)((byte*)block + 20);
         static byte* Bytes(MemoryBlock* block) => *Capacity(block) > 15 ? *(byte**)block : (byte*)block;
 
         // Leaves the block inline with newSize bytes; if built, frees its heap storage first.
