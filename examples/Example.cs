@@ -1,4 +1,4 @@
-#:project ../src/VisualBasic1/VisualBasic1.csproj
+#:project ../src/VisualBasic1.csproj
 using BrireLix;
 
 DeviceListData[] entries = {
